@@ -1,0 +1,10 @@
+namespace Veldabex.BizObjects.Mail
+{
+    public interface IMailContentReader
+    {
+        /// <summary>
+        /// Returns the rendered message body for the given recipient.
+        /// </summary>
+        string GetMailMessageBody(MailRecipient recipient);
+    }
+}

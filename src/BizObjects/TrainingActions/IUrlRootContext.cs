@@ -1,0 +1,10 @@
+namespace Veldabex.BizObjects.TrainingActions
+{
+    public interface IUrlRootContext
+    {
+        /// <summary>
+        /// URL root used to build links.
+        /// </summary>
+        string UrlRoot { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Veldabex.BizObjects.TrainingActions
+{
+    public interface IVirtualTrainingContext
+    {
+        /// <summary>
+        /// Link to the virtual session.
+        /// </summary>
+        string VirtualSessionLink { get; }
+    }
+}
