@@ -37,7 +37,7 @@ namespace Veldabex.BizObjects.Configuration
     ///   <br/>When setting value is true, the user's profile is updated from pre-configured records.
     ///   <br/>When false, the user's profile is _not_ updated during authentication.
     /// </summary>
-    public bool DoUpdateUserProfileFromSSO => VIWIS.Utils.CommonHelper.GetBool(_settingReader.Invoke("DoUpdateUserProfileFromSSO"), false);
+    public bool DoUpdateUserProfileFromSSO => WELRODOR.Utils.CommonHelper.GetBool(_settingReader.Invoke("DoUpdateUserProfileFromSSO"), false);
 
     /// <summary>
     ///   ADFS Claim type definition

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Veldabex.BizObjects.Services;
 using Veldabex.Core.Enums;
-using VIWIS.Utils;
+using WELRODOR.Utils;
 #pragma warning disable 1591
 
 namespace Veldabex.BizObjects.Configuration

@@ -1,5 +1,5 @@
 using System;
-using VIWIS.Utils;
+using WELRODOR.Utils;
 
 namespace Veldabex.BizObjects.Configuration
 {

@@ -1,5 +1,4 @@
 using System;
-using Veldabex.BizObjects.Services;
 using Veldabex.Core.Enums;
 
 namespace Veldabex.BizObjects.Configuration

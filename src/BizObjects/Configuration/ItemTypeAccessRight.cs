@@ -1,4 +1,3 @@
-using Veldabex.BizObjects.Services;
 using Veldabex.Core.Enums;
 using System;
 

@@ -1,5 +1,4 @@
 using System;
-using Veldabex.BizObjects.Services;
 using Veldabex.Core.Enums;
 
 namespace Veldabex.BizObjects.Configuration
@@ -47,11 +46,11 @@ namespace Veldabex.BizObjects.Configuration
     /// <summary>
     /// setting for the amount of weeks after the end date of a course or trainings for the opportunity of them rate them 
     /// </summary>
-    public int? RatingAvailabilityWeeks => VIWIS.Utils.CommonHelper.GetInt(_settingReader.Invoke("LearnerDesktop.RatingAvailabilityWeeks"));
+    public int? RatingAvailabilityWeeks => WELRODOR.Utils.CommonHelper.GetInt(_settingReader.Invoke("LearnerDesktop.RatingAvailabilityWeeks"));
 
     /// <summary>
     ///   <c>LearnerDesktop.LoadingIndicatorWaitTimeSeconds</c> describes an filter setting which contains the number of seconds after a loading indicator is suppressed
     /// </summary>
-    public int? LoadingIndicatorWaitTimeSeconds => VIWIS.Utils.CommonHelper.GetInt(_settingReader.Invoke("LearnerDesktop.LoadingIndicatorWaitTimeSeconds"));
+    public int? LoadingIndicatorWaitTimeSeconds => WELRODOR.Utils.CommonHelper.GetInt(_settingReader.Invoke("LearnerDesktop.LoadingIndicatorWaitTimeSeconds"));
   }
 }

@@ -1,5 +1,4 @@
 using System;
-using Veldabex.BizObjects.Services;
 
 namespace Veldabex.BizObjects.Configuration
 {

@@ -1,6 +1,6 @@
 using System;
 using Veldabex.BizObjects.Mail;
-using Veldabex.BizObjects.Services;
+using MessageHeader = Veldabex.BizObjects.Mail.MessageHeader;
 
 namespace Veldabex.BizObjects.Configuration
 {

@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Graph;
-using VIWIS.Utils;
-using Utils=VIWIS.Utils;
+using WELRODOR.Utils;
+using Utils=WELRODOR.Utils;
 
 namespace Veldabex.BizObjects.Configuration
 {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Veldabex.Core.Enums;
 using WELRODOR.Utils;
-using static Veldabex.Core.Enums.MailTemplate;
+using Veldabex.Core.Enums.MailTemplate;
 
 namespace Veldabex.Core.DTO
 {
