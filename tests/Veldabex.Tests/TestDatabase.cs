@@ -10,6 +10,8 @@ namespace Veldabex.Tests
     /// </summary>
     internal static class TestDatabase
     {
+        public static readonly Guid DefaultMandatorId = new Guid("00000000-0000-0000-0000-000000000001");
+
         public static DataTable Query(string sql, params object[] values)
         {
             using (NpgsqlConnection connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["Veldabex"].ConnectionString))
@@ -44,6 +46,11 @@ namespace Veldabex.Tests
                 Query("INSERT INTO tblMandatorSettings (mandator_id, key, value) VALUES ($1, $2, $3) ON CONFLICT (mandator_id, key) DO UPDATE SET value = EXCLUDED.value",
                     mandatorId, settings[i], settings[i + 1]);
             }
+        }
+
+        public static void RemoveSetting(Guid mandatorId, string key)
+        {
+            Query("DELETE FROM tblMandatorSettings WHERE mandator_id = $1 AND key = $2", mandatorId, key);
         }
 
         public static int CreateUser(Guid mandatorId, string logon)

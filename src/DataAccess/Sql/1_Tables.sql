@@ -48,3 +48,22 @@ CREATE TABLE tblTargetGroupManagers (
     user_id int NOT NULL REFERENCES tblUsers (intUserCn),
     PRIMARY KEY (targetGroup_id, user_id)
 );
+
+-- kind marks the two units that a mandator's DefaultOrganisationUnit setting can name.
+CREATE TABLE tblOrganisationUnits (
+    id uuid PRIMARY KEY,
+    mandator_id uuid NOT NULL REFERENCES tblMandators (id),
+    name text NOT NULL,
+    kind text CHECK (kind IN ('root', 'notassigned')),
+    UNIQUE (mandator_id, kind)
+);
+
+-- importPath is the theme's folder below the mandator's folder of the themes path;
+-- player_id names the WBT player of the theme, NULL for the mandator's default player.
+CREATE TABLE tblThemes (
+    id uuid PRIMARY KEY,
+    mandator_id uuid NOT NULL REFERENCES tblMandators (id),
+    title text NOT NULL,
+    importPath text,
+    player_id text
+);

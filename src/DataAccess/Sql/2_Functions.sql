@@ -6,12 +6,12 @@ LANGUAGE sql AS $$
     SELECT v.version FROM tblDbVersion v LIMIT 1
 $$;
 
--- By name (case-insensitive) or by id.
-CREATE FUNCTION sp_GetMandator(mandant_name text DEFAULT NULL, mandator_id uuid DEFAULT NULL)
+-- By name (case-insensitive), by id, or the default mandator.
+CREATE FUNCTION sp_GetMandator(mandant_name text DEFAULT NULL, mandator_id uuid DEFAULT NULL, isdefault boolean DEFAULT NULL)
 RETURNS TABLE (id uuid, name text, isDefault boolean)
 LANGUAGE sql AS $$
     SELECT m.id, m.name, m.isDefault FROM tblMandators m
-    WHERE ($1 IS NULL OR lower(m.name) = lower($1)) AND ($2 IS NULL OR m.id = $2)
+    WHERE ($1 IS NULL OR lower(m.name) = lower($1)) AND ($2 IS NULL OR m.id = $2) AND ($3 IS NULL OR m.isDefault = $3)
 $$;
 
 -- Every setting of the mandator: its own value, else the default mandator's.
@@ -76,4 +76,17 @@ BEGIN
     INSERT INTO tblTargetGroupManagers (targetGroup_id, user_id) VALUES ($2, $1) ON CONFLICT DO NOTHING;
     returnvalue := 0;
 END
+$$;
+
+-- The mandator's organisation unit of the kind 'root' or 'notassigned' (case-insensitive).
+CREATE FUNCTION sp_GetOrganisationUnitOfKind(mandator_id uuid, kind text)
+RETURNS TABLE (id uuid)
+LANGUAGE sql AS $$
+    SELECT o.id FROM tblOrganisationUnits o WHERE o.mandator_id = $1 AND o.kind = lower($2)
+$$;
+
+CREATE FUNCTION sp_GetTheme(theme_id uuid)
+RETURNS TABLE (id uuid, mandator_id uuid, title text, importPath text, player_id text)
+LANGUAGE sql AS $$
+    SELECT t.id, t.mandator_id, t.title, t.importPath, t.player_id FROM tblThemes t WHERE t.id = $1
 $$;
