@@ -318,7 +318,7 @@ namespace Veldabex.BizObjects
         public static bool DeleteHotel(AppUser currentUser, Guid hotel_id)
         {
             // Read from the current user, so a missing mandator throws before any database work.
-            int mandator_id = currentUser.Mandator.Id;
+            Guid mandator_id = currentUser.Mandator.Id;
 
             DbAccess dbAccess = new DbAccess();
 

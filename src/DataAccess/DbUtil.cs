@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace Veldabex.DataAccess
 {
@@ -7,6 +10,17 @@ namespace Veldabex.DataAccess
     /// </summary>
     public static class DbUtil
     {
+        /// <summary>
+        /// A table-valued parameter of one uniqueidentifier column <c>id</c>.
+        /// </summary>
+        public static SqlParameter Param(string name, List<Guid> values)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("id", typeof(Guid));
+            values.ForEach(value => table.Rows.Add(value));
+            return new SqlParameter(name, SqlDbType.Structured) { Value = table };
+        }
+
         /// <summary>
         /// The column's value; the default when there is no row, no such column or a NULL.
         /// </summary>

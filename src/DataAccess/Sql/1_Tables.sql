@@ -67,3 +67,67 @@ CREATE TABLE tblThemes (
     importPath text,
     player_id text
 );
+
+CREATE TABLE tblAddresses (
+    id uuid PRIMARY KEY,
+    streetName text,
+    streetNumber text,
+    zipCode text,
+    town text,
+    country text
+);
+
+CREATE TABLE tblHotels (
+    id uuid PRIMARY KEY,
+    mandator_id uuid NOT NULL REFERENCES tblMandators (id),
+    title varchar(254),
+    titleForLearners varchar(254),
+    lockbox text,
+    phoneNumber text,
+    faxNumber text,
+    email text,
+    homepage text,
+    contactPerson text,
+    info text,
+    comment text,
+    status int NOT NULL DEFAULT 0,
+    package numeric(12, 2),
+    singleRoom numeric(12, 2),
+    doubleRoom numeric(12, 2),
+    lunchPackage numeric(12, 2),
+    dinnerPackage numeric(12, 2),
+    iban text,
+    swift text,
+    timeToCancel int NOT NULL DEFAULT 0,
+    address_id uuid REFERENCES tblAddresses (id),
+    parkingAddress_id uuid REFERENCES tblAddresses (id),
+    modified timestamp NOT NULL DEFAULT now(),
+    modifiedBy int REFERENCES tblUsers (intUserCn),
+    isDeleted boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE tblTrainings (
+    id uuid PRIMARY KEY,
+    mandator_id uuid NOT NULL REFERENCES tblMandators (id),
+    title text NOT NULL,
+    startDate timestamp NOT NULL,
+    endDate timestamp NOT NULL
+);
+
+-- The hotels applied to a training event; a removed one keeps its row with isDeleted set.
+CREATE TABLE tblTrainingHotels (
+    training_id uuid NOT NULL REFERENCES tblTrainings (id),
+    hotel_id uuid NOT NULL REFERENCES tblHotels (id),
+    sortOrder int NOT NULL DEFAULT 0,
+    isDeleted boolean NOT NULL DEFAULT false,
+    PRIMARY KEY (training_id, hotel_id)
+);
+
+-- The nights that a participant of a training event stays, and where.
+CREATE TABLE tblTrainingUserOvernights (
+    training_id uuid NOT NULL REFERENCES tblTrainings (id),
+    user_id int NOT NULL REFERENCES tblUsers (intUserCn),
+    overnightDate date NOT NULL,
+    hotel_id uuid REFERENCES tblHotels (id),
+    PRIMARY KEY (training_id, user_id, overnightDate)
+);

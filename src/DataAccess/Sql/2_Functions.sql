@@ -90,3 +90,178 @@ RETURNS TABLE (id uuid, mandator_id uuid, title text, importPath text, player_id
 LANGUAGE sql AS $$
     SELECT t.id, t.mandator_id, t.title, t.importPath, t.player_id FROM tblThemes t WHERE t.id = $1
 $$;
+
+-- The first user of the logon (case-insensitive).
+CREATE FUNCTION sp_GetAppUser(logon text)
+RETURNS TABLE (intUserCn int, mandator_id uuid)
+LANGUAGE sql AS $$
+    SELECT u.intUserCn, u.mandator_id FROM tblUsers u WHERE lower(u.logon) = lower($1) ORDER BY u.intUserCn LIMIT 1
+$$;
+
+-- Inserts the hotel, or updates it when the id exists.
+CREATE FUNCTION sp_SaveHotel(title text, titleforlearners text, mandator_id uuid, hotel_id uuid,
+    lockbox text, phonenumber text, faxnumber text, email text, homepage text, contactperson text,
+    info text, comment text, status int, package numeric, singleroom numeric, doubleroom numeric,
+    lunchpackage numeric, dinnerpackage numeric, iban text, swift text, timetocancel int,
+    current_user_id int DEFAULT NULL, addressid uuid DEFAULT NULL, parkingaddressid uuid DEFAULT NULL,
+    OUT returnvalue int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    INSERT INTO tblHotels AS h (id, mandator_id, title, titleForLearners, lockbox, phoneNumber, faxNumber, email,
+        homepage, contactPerson, info, comment, status, package, singleRoom, doubleRoom, lunchPackage,
+        dinnerPackage, iban, swift, timeToCancel, address_id, parkingAddress_id, modified, modifiedBy)
+    VALUES ($4, $3, $1, $2, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21,
+        $23, $24, now(), $22)
+    ON CONFLICT (id) DO UPDATE SET title = EXCLUDED.title, titleForLearners = EXCLUDED.titleForLearners,
+        lockbox = EXCLUDED.lockbox, phoneNumber = EXCLUDED.phoneNumber, faxNumber = EXCLUDED.faxNumber,
+        email = EXCLUDED.email, homepage = EXCLUDED.homepage, contactPerson = EXCLUDED.contactPerson,
+        info = EXCLUDED.info, comment = EXCLUDED.comment, status = EXCLUDED.status, package = EXCLUDED.package,
+        singleRoom = EXCLUDED.singleRoom, doubleRoom = EXCLUDED.doubleRoom, lunchPackage = EXCLUDED.lunchPackage,
+        dinnerPackage = EXCLUDED.dinnerPackage, iban = EXCLUDED.iban, swift = EXCLUDED.swift,
+        timeToCancel = EXCLUDED.timeToCancel, address_id = EXCLUDED.address_id,
+        parkingAddress_id = EXCLUDED.parkingAddress_id, modified = now(), modifiedBy = EXCLUDED.modifiedBy;
+    returnvalue := 0;
+END
+$$;
+
+-- The hotel with its address (address_) and parking address (parking_) fields.
+CREATE FUNCTION sp_GetHotel(hotel_id uuid)
+RETURNS TABLE (id uuid, mandator_id uuid, title varchar, titleForLearners varchar, lockbox text, phoneNumber text,
+    faxNumber text, email text, homepage text, contactPerson text, info text, comment text, status int,
+    package numeric, singleRoom numeric, doubleRoom numeric, lunchPackage numeric, dinnerPackage numeric,
+    iban text, swift text, timeToCancel int, address_id uuid, parkingAddress_id uuid, modified timestamp,
+    modifiedBy int, isDeleted boolean,
+    address_streetName text, address_streetNumber text, address_zipCode text, address_town text, address_country text,
+    parking_streetName text, parking_streetNumber text, parking_zipCode text, parking_town text, parking_country text)
+LANGUAGE sql AS $$
+    SELECT h.id, h.mandator_id, h.title, h.titleForLearners, h.lockbox, h.phoneNumber, h.faxNumber, h.email,
+        h.homepage, h.contactPerson, h.info, h.comment, h.status, h.package, h.singleRoom, h.doubleRoom,
+        h.lunchPackage, h.dinnerPackage, h.iban, h.swift, h.timeToCancel, h.address_id, h.parkingAddress_id,
+        h.modified, h.modifiedBy, h.isDeleted,
+        a.streetName, a.streetNumber, a.zipCode, a.town, a.country,
+        p.streetName, p.streetNumber, p.zipCode, p.town, p.country
+    FROM tblHotels h
+    LEFT JOIN tblAddresses a ON a.id = h.address_id
+    LEFT JOIN tblAddresses p ON p.id = h.parkingAddress_id
+    WHERE h.id = $1
+$$;
+
+-- One page of the hotels that are not deleted. Without multimandator, only those of the mandator.
+-- The filters that are NULL are left out; the title and the name of the last editor match in part.
+-- sortorder 0 sorts ascending, 1 descending; cursorpos is the number of rows skipped.
+-- recordsInDatabase is the number of hotels that the filters match.
+-- A row type, so that the columns may share the names of the parameters.
+CREATE TYPE hotelListRow AS (id uuid, mandator_id uuid, title varchar, titleForLearners varchar, status int,
+    location text, modified timestamp, modifiedBy text, recordsInDatabase int);
+
+CREATE FUNCTION sp_GetHotels(mandator_id uuid DEFAULT NULL, titlefilter text DEFAULT NULL,
+    locationfilter text DEFAULT NULL, modifiedbyfilter text DEFAULT NULL, statusfilter int DEFAULT NULL,
+    sortcolumn text DEFAULT 'title', sortorder int DEFAULT 0, multimandator int DEFAULT 0,
+    cursorpos int DEFAULT NULL, recordsperpage int DEFAULT NULL, recordsindatabase int DEFAULT 0)
+RETURNS SETOF hotelListRow
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF sortcolumn IS NULL OR sortcolumn NOT IN ('title', 'titleforlearners', 'status', 'location', 'modified', 'modifiedby') THEN
+        sortcolumn := 'title';
+    END IF;
+    RETURN QUERY EXECUTE format(
+        'SELECT * FROM (SELECT h.id, h.mandator_id, h.title, h.titleForLearners, h.status, a.town AS location,
+                h.modified, u.logon AS modifiedBy, (count(*) OVER ())::int AS recordsInDatabase
+            FROM tblHotels h
+            LEFT JOIN tblAddresses a ON a.id = h.address_id
+            LEFT JOIN tblUsers u ON u.intUserCn = h.modifiedBy
+            WHERE NOT h.isDeleted AND ($1 = 1 OR h.mandator_id = $2)
+                AND ($3 IS NULL OR h.title ILIKE ''%%'' || $3 || ''%%'') AND ($4 IS NULL OR a.town = $4)
+                AND ($5 IS NULL OR u.logon ILIKE ''%%'' || $5 || ''%%'') AND ($6 IS NULL OR h.status = $6)) r
+        ORDER BY %I %s, title, id OFFSET $7 LIMIT $8',
+        sortcolumn, CASE WHEN sortorder = 1 THEN 'DESC' ELSE 'ASC' END)
+    USING multimandator, sp_GetHotels.mandator_id, titlefilter, locationfilter, modifiedbyfilter, statusfilter,
+        coalesce(cursorpos, 0), recordsperpage;
+END
+$$;
+
+-- The towns of the hotels, of the mandator or (multimandator = 1) of all mandators.
+CREATE FUNCTION sp_GetHotelFilterLocations(mandator_id uuid, multimandator int DEFAULT 0)
+RETURNS TABLE (location text)
+LANGUAGE sql AS $$
+    SELECT DISTINCT a.town FROM tblHotels h JOIN tblAddresses a ON a.id = h.address_id
+    WHERE NOT h.isDeleted AND a.town IS NOT NULL AND ($2 = 1 OR h.mandator_id = $1)
+    ORDER BY a.town
+$$;
+
+-- Marks the hotel deleted; returns 1, and deletes nothing, when it belongs to another mandator than the user's.
+CREATE FUNCTION sp_DeleteHotel(current_user_id int, hotel_id uuid, OUT returnvalue int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF EXISTS (SELECT 1 FROM tblHotels h JOIN tblUsers u ON u.intUserCn = $1
+               WHERE h.id = $2 AND h.mandator_id <> u.mandator_id) THEN
+        returnvalue := 1;
+        RETURN;
+    END IF;
+    UPDATE tblHotels SET isDeleted = true, modified = now(), modifiedBy = $1 WHERE id = $2;
+    returnvalue := 0;
+END
+$$;
+
+-- Deletes the hotel; returns 1, and deletes nothing, while it is applied to a training event.
+CREATE FUNCTION sp_DeleteHotelPhysical(hotel_id uuid, OUT returnvalue int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF EXISTS (SELECT 1 FROM tblTrainingHotels t WHERE t.hotel_id = $1 AND NOT t.isDeleted) THEN
+        returnvalue := 1;
+        RETURN;
+    END IF;
+    UPDATE tblTrainingUserOvernights SET hotel_id = NULL WHERE tblTrainingUserOvernights.hotel_id = $1;
+    DELETE FROM tblTrainingHotels WHERE tblTrainingHotels.hotel_id = $1;
+    DELETE FROM tblHotels WHERE id = $1;
+    returnvalue := 0;
+END
+$$;
+
+CREATE FUNCTION sp_ApplyHotelToTrainingEvent(hotel_id uuid, training_id uuid, sortorder int, OUT returnvalue int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    INSERT INTO tblTrainingHotels (training_id, hotel_id, sortOrder) VALUES ($2, $1, $3)
+    ON CONFLICT ON CONSTRAINT tblTrainingHotels_pkey DO UPDATE SET sortOrder = EXCLUDED.sortOrder, isDeleted = false;
+    returnvalue := 0;
+END
+$$;
+
+-- Marks the hotel (without hotelid: every hotel) of the training event deleted.
+CREATE FUNCTION sp_RemoveHotelsFromTrainingEvent(trainingid uuid, hotelid uuid DEFAULT NULL)
+RETURNS void
+LANGUAGE sql AS $$
+    UPDATE tblTrainingHotels SET isDeleted = true WHERE training_id = $1 AND ($2 IS NULL OR hotel_id = $2)
+$$;
+
+-- The hotels of the training event in their sort order; with userid, those where the user stays overnight.
+CREATE FUNCTION sp_GetHotelsForTrainingEvent(trainingid uuid, userid int DEFAULT NULL)
+RETURNS TABLE (id uuid, title varchar, titleForLearners varchar, sortOrder int)
+LANGUAGE sql AS $$
+    SELECT h.id, h.title, h.titleForLearners, t.sortOrder
+    FROM tblTrainingHotels t JOIN tblHotels h ON h.id = t.hotel_id
+    WHERE t.training_id = $1 AND NOT t.isDeleted
+        AND ($2 IS NULL OR EXISTS (SELECT 1 FROM tblTrainingUserOvernights o
+                                   WHERE o.training_id = $1 AND o.user_id = $2 AND o.hotel_id = h.id))
+    ORDER BY t.sortOrder, h.title
+$$;
+
+-- The nights of the user (without userid: of every user) at the training event.
+CREATE FUNCTION sp_GetOvernightDateForTrainingUser(trainingid uuid, userid int DEFAULT NULL)
+RETURNS TABLE (user_id int, overnightDate date, hotel_id uuid)
+LANGUAGE sql AS $$
+    SELECT o.user_id, o.overnightDate, o.hotel_id FROM tblTrainingUserOvernights o
+    WHERE o.training_id = $1 AND ($2 IS NULL OR o.user_id = $2)
+    ORDER BY o.user_id, o.overnightDate
+$$;
+
+-- The training events, not ended before fromdate, that the hotels (a json array of {"id": ...}) are applied to.
+CREATE FUNCTION sp_GetTrainingsForHotelsFromDate(hotels json, fromdate timestamp DEFAULT NULL)
+RETURNS TABLE (training_id uuid, title text, startDate timestamp, endDate timestamp, hotel_id uuid)
+LANGUAGE sql AS $$
+    SELECT t.id, t.title, t.startDate, t.endDate, th.hotel_id
+    FROM tblTrainingHotels th JOIN tblTrainings t ON t.id = th.training_id
+    WHERE NOT th.isDeleted AND ($2 IS NULL OR t.endDate >= $2)
+        AND th.hotel_id IN (SELECT (e ->> 'id')::uuid FROM json_array_elements($1) e)
+    ORDER BY t.startDate, t.id
+$$;
