@@ -15,7 +15,7 @@ namespace Veldabex.DataAccess
     /// Runs the platform's stored procedures, which are PostgreSQL functions of the same name, on the
     /// database of the connection string <c>Veldabex</c> in the running program's config file.
     /// A procedure is called as <c>SELECT * FROM sp_name(p1 => @p1, ...)</c> with one argument for each
-    /// Input or InputOutput parameter; its rows are the result set. An Output or InputOutput parameter
+    /// InputOutput parameter and each Input parameter that has a value; its rows are the result set. An Output or InputOutput parameter
     /// gets the value of the column of its name in the first row, and the return code is the first
     /// row's <c>returnvalue</c> column where there is one, else 0.
     /// </summary>
@@ -102,7 +102,8 @@ namespace Veldabex.DataAccess
 
         private DbCommand CreateCommand(string storedProcedure, List<SqlParameter> parameters)
         {
-            List<SqlParameter> arguments = parameters.Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput).ToList();
+            // As SQL Server does, an Input parameter whose Value is null (not DBNull) is not supplied, so its DEFAULT applies.
+            List<SqlParameter> arguments = parameters.Where(p => (p.Direction == ParameterDirection.Input && p.Value != null) || p.Direction == ParameterDirection.InputOutput).ToList();
             DbCommand command = CreateCommand(string.Format("SELECT * FROM {0}({1})", storedProcedure,
                 string.Join(", ", arguments.Select(p => string.Format("{0} => @{0}", p.ParameterName.TrimStart('@'))))));
             foreach (SqlParameter parameter in arguments)

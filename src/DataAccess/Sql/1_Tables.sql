@@ -131,3 +131,47 @@ CREATE TABLE tblTrainingUserOvernights (
     hotel_id uuid REFERENCES tblHotels (id),
     PRIMARY KEY (training_id, user_id, overnightDate)
 );
+
+-- The functions (permissions) of the Function enum. type 1 marks those of the platform, which roles
+-- of 100 and above are given; type 0 the others.
+CREATE TABLE tblFunctions (
+    id int PRIMARY KEY,
+    functionName text NOT NULL UNIQUE,
+    category text,
+    shortcut text,
+    type int NOT NULL
+);
+
+CREATE TABLE tblRequestLog (
+    id bigserial PRIMARY KEY,
+    user_id int NOT NULL,
+    roomID text,
+    requestedURL text,
+    referrerURL text,
+    requestStartTimeStamp timestamp NOT NULL,
+    requestEndTimeStamp timestamp NOT NULL
+);
+
+-- A mail to be sent later; context_id is the optional object it concerns, e.g. a user.
+CREATE TABLE tblMailBursts (
+    id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    mandator_id uuid NOT NULL REFERENCES tblMandators (id),
+    template_codekey text,
+    generator_codekey text,
+    subject text,
+    body text,
+    attachmentFileName text,
+    dateToSend timestamptz NOT NULL DEFAULT now(),
+    keepForArchive boolean NOT NULL DEFAULT false,
+    context_id uuid
+);
+
+-- The mails that the sender made of a burst.
+CREATE TABLE tblMailMessages (
+    id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    mailBurst_id uuid NOT NULL REFERENCES tblMailBursts (id),
+    recipient text NOT NULL,
+    subject text,
+    body text,
+    sent timestamptz
+);

@@ -99,10 +99,12 @@ LANGUAGE sql AS $$
 $$;
 
 -- Inserts the hotel, or updates it when the id exists.
-CREATE FUNCTION sp_SaveHotel(title text, titleforlearners text, mandator_id uuid, hotel_id uuid,
-    lockbox text, phonenumber text, faxnumber text, email text, homepage text, contactperson text,
-    info text, comment text, status int, package numeric, singleroom numeric, doubleroom numeric,
-    lunchpackage numeric, dinnerpackage numeric, iban text, swift text, timetocancel int,
+CREATE FUNCTION sp_SaveHotel(mandator_id uuid, hotel_id uuid, status int, timetocancel int,
+    title text DEFAULT NULL, titleforlearners text DEFAULT NULL, lockbox text DEFAULT NULL,
+    phonenumber text DEFAULT NULL, faxnumber text DEFAULT NULL, email text DEFAULT NULL, homepage text DEFAULT NULL,
+    contactperson text DEFAULT NULL, info text DEFAULT NULL, comment text DEFAULT NULL, package numeric DEFAULT NULL,
+    singleroom numeric DEFAULT NULL, doubleroom numeric DEFAULT NULL, lunchpackage numeric DEFAULT NULL,
+    dinnerpackage numeric DEFAULT NULL, iban text DEFAULT NULL, swift text DEFAULT NULL,
     current_user_id int DEFAULT NULL, addressid uuid DEFAULT NULL, parkingaddressid uuid DEFAULT NULL,
     OUT returnvalue int)
 LANGUAGE plpgsql AS $$
@@ -110,7 +112,7 @@ BEGIN
     INSERT INTO tblHotels AS h (id, mandator_id, title, titleForLearners, lockbox, phoneNumber, faxNumber, email,
         homepage, contactPerson, info, comment, status, package, singleRoom, doubleRoom, lunchPackage,
         dinnerPackage, iban, swift, timeToCancel, address_id, parkingAddress_id, modified, modifiedBy)
-    VALUES ($4, $3, $1, $2, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21,
+    VALUES ($2, $1, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $3, $15, $16, $17, $18, $19, $20, $21, $4,
         $23, $24, now(), $22)
     ON CONFLICT (id) DO UPDATE SET title = EXCLUDED.title, titleForLearners = EXCLUDED.titleForLearners,
         lockbox = EXCLUDED.lockbox, phoneNumber = EXCLUDED.phoneNumber, faxNumber = EXCLUDED.faxNumber,
@@ -264,4 +266,86 @@ LANGUAGE sql AS $$
     WHERE NOT th.isDeleted AND ($2 IS NULL OR t.endDate >= $2)
         AND th.hotel_id IN (SELECT (e ->> 'id')::uuid FROM json_array_elements($1) e)
     ORDER BY t.startDate, t.id
+$$;
+
+CREATE FUNCTION sp_GetFunctions(type int DEFAULT 0)
+RETURNS TABLE (id int, functionName text, category text, shortcut text)
+LANGUAGE sql AS $$
+    SELECT f.id, f.functionName, f.category, f.shortcut FROM tblFunctions f WHERE f.type = $1 ORDER BY f.id
+$$;
+
+CREATE FUNCTION sp_LogRequest(user_id int, roomid text, requestedurl text, requeststarttimestamp timestamptz,
+    requestendtimestamp timestamptz, referrerurl text DEFAULT NULL, OUT returnvalue int)
+LANGUAGE sql AS $$
+    INSERT INTO tblRequestLog (user_id, roomID, requestedURL, referrerURL, requestStartTimeStamp, requestEndTimeStamp)
+    VALUES ($1, $2, $3, $6, $4, $5);
+    SELECT 0
+$$;
+
+-- The new burst's id; return code 1, and nothing stored, for an unknown mandator.
+CREATE FUNCTION sp_RegisterMailBurst(mandator_id uuid, template_codekey text DEFAULT NULL,
+    generator_codekey text DEFAULT NULL, subject text DEFAULT NULL, body text DEFAULT NULL,
+    attachmentfilename text DEFAULT NULL, datetosend timestamptz DEFAULT NULL, keepforarchive int DEFAULT 0,
+    context_id uuid DEFAULT NULL)
+RETURNS TABLE (Identifier uuid, returnvalue int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM tblMandators m WHERE m.id = $1) THEN
+        RETURN QUERY SELECT NULL::uuid, 1;
+        RETURN;
+    END IF;
+    RETURN QUERY INSERT INTO tblMailBursts AS b (mandator_id, template_codekey, generator_codekey, subject, body,
+        attachmentFileName, dateToSend, keepForArchive, context_id)
+    VALUES ($1, $2, $3, $4, $5, $6, coalesce($7, now()), $8 <> 0, $9)
+    RETURNING b.id, 0;
+END
+$$;
+
+-- One page of the mandator's bursts (recordsperpage NULL: all), cursorpos rows skipped, in the order
+-- of BOMailBurst.SortSpec; the code keys and subject match in part. recordsInDatabase is the number
+-- of bursts that the filters match.
+CREATE FUNCTION sp_GetMailBursts(mandator_id uuid, sortorder int DEFAULT 0, cursorpos int DEFAULT NULL,
+    recordsperpage int DEFAULT NULL, recordsindatabase int DEFAULT 0, template_codekey_query text DEFAULT NULL,
+    generator_codekey_query text DEFAULT NULL, subject_query text DEFAULT NULL, context_id_query uuid DEFAULT NULL)
+RETURNS TABLE (id uuid, mandator_id uuid, template_codekey text, generator_codekey text, subject text, body text,
+    attachmentFileName text, dateToSend timestamptz, keepForArchive boolean, context_id uuid, recordsInDatabase int)
+LANGUAGE sql AS $$
+    SELECT b.id, b.mandator_id, b.template_codekey, b.generator_codekey, b.subject, b.body, b.attachmentFileName,
+        b.dateToSend, b.keepForArchive, b.context_id, (count(*) OVER ())::int
+    FROM tblMailBursts b
+    WHERE b.mandator_id = $1
+        AND ($6 IS NULL OR b.template_codekey ILIKE '%' || $6 || '%')
+        AND ($7 IS NULL OR b.generator_codekey ILIKE '%' || $7 || '%')
+        AND ($8 IS NULL OR b.subject ILIKE '%' || $8 || '%')
+        AND ($9 IS NULL OR b.context_id = $9)
+    ORDER BY
+        CASE $2 WHEN 0 THEN b.subject WHEN 4 THEN b.template_codekey WHEN 6 THEN b.generator_codekey END,
+        CASE $2 WHEN 1 THEN b.subject WHEN 5 THEN b.template_codekey WHEN 7 THEN b.generator_codekey END DESC,
+        CASE WHEN $2 = 2 THEN b.dateToSend END,
+        CASE WHEN $2 = 3 THEN b.dateToSend END DESC,
+        b.id
+    OFFSET coalesce($3, 0) LIMIT $4
+$$;
+
+-- The burst; return code 1 when there is none.
+CREATE FUNCTION sp_GetMailBurst(mailburst_id uuid)
+RETURNS TABLE (id uuid, mandator_id uuid, template_codekey text, generator_codekey text, subject text, body text,
+    attachmentFileName text, dateToSend timestamptz, keepForArchive boolean, context_id uuid, returnvalue int)
+LANGUAGE sql AS $$
+    SELECT b.id, b.mandator_id, b.template_codekey, b.generator_codekey, b.subject, b.body, b.attachmentFileName,
+        b.dateToSend, b.keepForArchive, b.context_id, 0
+    FROM tblMailBursts b WHERE b.id = $1
+    UNION ALL
+    SELECT NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1
+    WHERE NOT EXISTS (SELECT 1 FROM tblMailBursts b WHERE b.id = $1)
+$$;
+
+-- The mails of the bursts of the context.
+CREATE FUNCTION sp_GetMailMessages(context_id uuid)
+RETURNS TABLE (id uuid, mailBurst_id uuid, recipient text, subject text, body text, sent timestamptz)
+LANGUAGE sql AS $$
+    SELECT m.id, m.mailBurst_id, m.recipient, m.subject, m.body, m.sent
+    FROM tblMailMessages m JOIN tblMailBursts b ON b.id = m.mailBurst_id
+    WHERE b.context_id = $1
+    ORDER BY m.sent, m.recipient
 $$;
