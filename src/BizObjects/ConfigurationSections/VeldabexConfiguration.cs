@@ -8,5 +8,7 @@ namespace Veldabex.ConfigurationSections
     public static class VeldabexConfiguration
     {
         public static IndexSearchSection IndexSearch => (IndexSearchSection)ConfigurationManager.GetSection("IndexSearch");
+
+        public static TechnicalSection Technical => (TechnicalSection)ConfigurationManager.GetSection("Technical");
     }
 }

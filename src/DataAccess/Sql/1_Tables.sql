@@ -175,3 +175,19 @@ CREATE TABLE tblMailMessages (
     body text,
     sent timestamptz
 );
+
+CREATE TABLE tblStatsPlatformSessions (
+    id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    user_id int NOT NULL REFERENCES tblUsers (intUserCn),
+    started timestamptz NOT NULL DEFAULT now(),
+    lastAlive timestamptz NOT NULL DEFAULT now()
+);
+
+CREATE TABLE tblStatsThemeSessions (
+    id uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    user_id int NOT NULL REFERENCES tblUsers (intUserCn),
+    theme_id uuid NOT NULL REFERENCES tblThemes (id),
+    createdReason_id int NOT NULL,
+    started timestamptz NOT NULL DEFAULT now(),
+    lastAlive timestamptz NOT NULL DEFAULT now()
+);

@@ -349,3 +349,39 @@ LANGUAGE sql AS $$
     WHERE b.context_id = $1
     ORDER BY m.sent, m.recipient
 $$;
+
+CREATE FUNCTION sp_StatsPlatformSessionStart(user_id int)
+RETURNS TABLE (platformSession_id uuid)
+LANGUAGE sql AS $$
+    INSERT INTO tblStatsPlatformSessions (user_id) VALUES ($1) RETURNING id
+$$;
+
+-- Return code 1 when there is no such session.
+CREATE FUNCTION sp_StatsPlatformSessionKeepAlive(platformsession_id uuid, OUT returnvalue int)
+LANGUAGE sql AS $$
+    WITH kept AS (UPDATE tblStatsPlatformSessions SET lastAlive = now() WHERE id = $1 RETURNING id)
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM kept) THEN 0 ELSE 1 END
+$$;
+
+-- The new session's id and the importPath of its theme.
+CREATE FUNCTION sp_StatsThemeSessionStart(user_id int, theme_id uuid, createdreason_id int)
+RETURNS TABLE (themeSession_id uuid, importPath text)
+LANGUAGE sql AS $$
+    INSERT INTO tblStatsThemeSessions AS s (user_id, theme_id, createdReason_id) VALUES ($1, $2, $3)
+    RETURNING s.id, (SELECT t.importPath FROM tblThemes t WHERE t.id = $2)
+$$;
+
+-- rowsAffected is 1 when the session stands in the database, else 0.
+CREATE FUNCTION sp_StatsThemeSessionKeepAlive(themesession_id uuid, OUT rowsaffected int)
+LANGUAGE sql AS $$
+    WITH kept AS (UPDATE tblStatsThemeSessions SET lastAlive = now() WHERE id = $1 RETURNING id)
+    SELECT count(*)::int FROM kept
+$$;
+
+CREATE FUNCTION sp_StatsThemeSessionsGetCurrentSession(sessionid uuid)
+RETURNS TABLE (theme_id uuid, user_id int, importPath text)
+LANGUAGE sql AS $$
+    SELECT s.theme_id, s.user_id, t.importPath
+    FROM tblStatsThemeSessions s JOIN tblThemes t ON t.id = s.theme_id
+    WHERE s.id = $1
+$$;
