@@ -24,11 +24,20 @@ public class AppUser
     {
         UserId = (int)row["intUserCn"];
         Mandator = BOMandator.GetMandator((System.Guid)row["mandator_id"]);
+        MandantId = Mandator.Id;
+        FullName = row["fullName"] as string;
+        LanguageId = (int)row["language_id"];
     }
 
     public int UserId { get; }
 
     public Mandator Mandator { get; }
+
+    public System.Guid MandantId { get; }
+
+    public string FullName { get; }
+
+    public int LanguageId { get; }
 
     /// <summary>
     /// The user whose logon is the identity's name; null when there is none.

@@ -22,6 +22,18 @@ namespace Veldabex.DataAccess
         }
 
         /// <summary>
+        /// A table-valued parameter of the pairs, in the columns <c>key</c> and <c>value</c>.
+        /// </summary>
+        public static SqlParameter Param(string name, List<KeyValuePair<string, string>> values)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("key", typeof(string));
+            table.Columns.Add("value", typeof(string));
+            values.ForEach(pair => table.Rows.Add(pair.Key, pair.Value));
+            return new SqlParameter(name, SqlDbType.Structured) { Value = table };
+        }
+
+        /// <summary>
         /// The column's value; the default when there is no row, no such column or a NULL.
         /// </summary>
         public static T GetColumnValue<T>(DataRow row, string column, T defaultValue)

@@ -30,6 +30,8 @@ CREATE TABLE tblUsers (
     logon text NOT NULL,
     mandator_id uuid NOT NULL REFERENCES tblMandators (id),
     role_id int REFERENCES tblRoles (id),
+    fullName text,
+    language_id int NOT NULL DEFAULT 1,
     UNIQUE (mandator_id, logon)
 );
 
@@ -190,4 +192,15 @@ CREATE TABLE tblStatsThemeSessions (
     createdReason_id int NOT NULL,
     started timestamptz NOT NULL DEFAULT now(),
     lastAlive timestamptz NOT NULL DEFAULT now()
+);
+
+-- The hits of a search of the index, by search id; rank is the index's rank times its hit count.
+CREATE TABLE tblSearchEntries (
+    search_id uuid NOT NULL,
+    user_id int NOT NULL REFERENCES tblUsers (intUserCn),
+    mandator_id uuid NOT NULL REFERENCES tblMandators (id),
+    language_id int NOT NULL,
+    type int NOT NULL,
+    name text NOT NULL,
+    rank real NOT NULL
 );

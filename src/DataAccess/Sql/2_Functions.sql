@@ -93,9 +93,9 @@ $$;
 
 -- The first user of the logon (case-insensitive).
 CREATE FUNCTION sp_GetAppUser(logon text)
-RETURNS TABLE (intUserCn int, mandator_id uuid)
+RETURNS TABLE (intUserCn int, mandator_id uuid, fullName text, language_id int)
 LANGUAGE sql AS $$
-    SELECT u.intUserCn, u.mandator_id FROM tblUsers u WHERE lower(u.logon) = lower($1) ORDER BY u.intUserCn LIMIT 1
+    SELECT u.intUserCn, u.mandator_id, u.fullName, u.language_id FROM tblUsers u WHERE lower(u.logon) = lower($1) ORDER BY u.intUserCn LIMIT 1
 $$;
 
 -- Inserts the hotel, or updates it when the id exists.
@@ -384,4 +384,14 @@ LANGUAGE sql AS $$
     SELECT s.theme_id, s.user_id, t.importPath
     FROM tblStatsThemeSessions s JOIN tblThemes t ON t.id = s.theme_id
     WHERE s.id = $1
+$$;
+
+-- Stores the hits (a json array of {"key": name, "value": rank}) of a search.
+CREATE FUNCTION sp_Search90IndexCreateEntry(language_id int, search_id uuid, user_id int, type int, mandator_id uuid,
+    indexentries json)
+RETURNS TABLE (returnvalue int)
+LANGUAGE sql AS $$
+    INSERT INTO tblSearchEntries (search_id, user_id, mandator_id, language_id, type, name, rank)
+    SELECT $2, $3, $5, $1, $4, e ->> 'key', (e ->> 'value')::real FROM json_array_elements($6) e;
+    SELECT 0
 $$;
