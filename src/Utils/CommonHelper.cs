@@ -75,5 +75,14 @@ namespace WELRODOR.Utils
             string value = settingReader(key) ?? string.Empty;
             return value.Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToList();
         }
+
+        /// <summary>
+        /// A duration of minutes as hours and minutes, "h:mm" (135 gives "2:15"); with
+        /// <paramref name="leadingZero"/> the hours have two digits ("02:15").
+        /// </summary>
+        public static string GetDurationString(int minutes, bool leadingZero)
+        {
+            return string.Format(leadingZero ? "{0:00}:{1:00}" : "{0}:{1:00}", minutes / 60, Math.Abs(minutes % 60));
+        }
     }
 }

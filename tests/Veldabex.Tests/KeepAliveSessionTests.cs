@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
-using System.Reflection;
 using System.Security.Principal;
 using System.Threading;
 using System.Linq;
-using System.Web;
 using Veldabex.BizObjects;
 using Veldabex.BizObjects.Stats;
 using Xunit;
@@ -30,20 +27,6 @@ namespace Veldabex.Tests
     [TestCaseOrderer("Veldabex.Tests.ExpiryFirstOrderer", "Veldabex.Tests")]
     public class KeepAliveSessionTests
     {
-        /// <summary>
-        /// Under Mono, the first use of HttpRuntime in a second AppDomain, as the test runner's is, puts the
-        /// web configuration system in place of the test's config file; the test puts the config file back.
-        /// Test collections run one after another (xunit.runner.json), so no other test sees the change.
-        /// </summary>
-        static KeepAliveSessionTests()
-        {
-            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            ConfigurationManager.GetSection("Technical");
-            object appConfig = configSystem.GetValue(null);
-            _ = HttpRuntime.AppDomainAppId;
-            configSystem.SetValue(null, appConfig);
-        }
-
         private readonly Guid mandatorId = TestDatabase.CreateMandator("Sessions");
         private readonly GenericIdentity identity;
         private readonly AppUser user;
