@@ -14,6 +14,13 @@ namespace Veldabex.BizObjects
     public class BOTheme
     {
         /// <summary>
+        /// How a theme import treats a trackable theme. Only named by IThemeManifest so far.
+        /// </summary>
+        public enum TrackableHandling
+        {
+        }
+
+        /// <summary>
         /// The file in a theme's folder that may hold the viewer start path of the theme.
         /// </summary>
         private const string ViewerPathFile = "viewerpath.txt";

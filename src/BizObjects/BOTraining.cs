@@ -16,4 +16,11 @@ public class BOTraining
         SingleRoom = 4,
         DoubleRoom = 5
     }
+
+    /// <summary>
+    /// How a participant takes part in a hybrid training event. Only named by interfaces so far.
+    /// </summary>
+    public enum HybridParticipation
+    {
+    }
 }

@@ -13,7 +13,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using Veldabex.V8.DataAccess;
 
 namespace Veldabex.BizObjects.DataAccess {
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using Veldabex.BizObjects.ItemBooking.Actions;
 using Veldabex.BizObjects.Mail;
 using Veldabex.Core.Enums;

@@ -4,7 +4,7 @@ using Veldabex.BizObjects;
 namespace Veldabex.Web.Model.AdminTool.ContentManagement
 {
     /// <summary>
-    /// The editable view of a hotel. It is compiled into Veldabex.BizObjects, which holds BOHotels.HotelStatus.
+    /// The editable view of a hotel. It lives in Veldabex.BizObjects, which holds BOHotels.HotelStatus.
     /// </summary>
     [Serializable]
     public class HotelModel : AnnotatedModel
