@@ -24,7 +24,6 @@ public class AppUser
     {
         UserId = (int)row["intUserCn"];
         Mandator = BOMandator.GetMandator((System.Guid)row["mandator_id"]);
-        MandantId = Mandator.Id;
         FullName = row["fullName"] as string;
         LanguageId = (int)row["language_id"];
     }
@@ -33,7 +32,7 @@ public class AppUser
 
     public Mandator Mandator { get; }
 
-    public System.Guid MandantId { get; }
+    public System.Guid MandantId => Mandator.Id;
 
     public string FullName { get; }
 
