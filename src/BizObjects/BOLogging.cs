@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Data.SqlClient;
 using Veldabex.BizObjects;
 using Veldabex.BizObjects.Exceptions;
@@ -57,9 +58,9 @@ namespace Veldabex.BizObjects
                     throw new DatabaseException("sp_LogRequest", sqlResult);
                 }
             }
-            catch(SqlException ex)
+            catch(DbException ex)
             {
-                // Only SqlException is logged here, with the user and URL for context.
+                // Only a database error (SqlException, PostgresException) is logged here, with the user and URL for context.
                 // DatabaseException from a non-zero return code passes through unlogged.
                 log.Error(string.Format("Error in sp_LogRequest. user_id={0}, requestedURL={1}", user_id, requestedURL), ex);
                 // Rethrows with the original stack trace, so a failure to log still fails the

@@ -17,12 +17,14 @@ namespace Veldabex.DataAccess
     /// A procedure is called as <c>SELECT * FROM sp_name(p1 => @p1, ...)</c> with one argument for each
     /// InputOutput parameter and each Input parameter that has a value; its rows are the result set. An Output or InputOutput parameter
     /// gets the value of the column of its name in the first row, and the return code is the first
-    /// row's <c>returnvalue</c> column where there is one, else 0.
+    /// row's <c>returnvalue</c> column where there is one, else 0. A procedure that returns output values
+    /// beside rows, which may be none, returns one row: its output values, and in column <c>resultset</c> a
+    /// cursor over its rows, which are then the result set.
     /// </summary>
     public class DbAccess : IDisposable
     {
         private readonly DbConnection _connection;
-        private readonly DbTransaction _transaction;
+        private DbTransaction _transaction;
         private readonly bool _ownsConnection;
         private DbDataReader _reader;
 
@@ -52,9 +54,35 @@ namespace Veldabex.DataAccess
 
         public DataSet GetDataSetRows(string storedProcedure, List<SqlParameter> parameters)
         {
-            DataSet ds = Fill(CreateCommand(storedProcedure, parameters));
-            SetOutputValues(parameters, ds.Tables[0]);
-            return ds;
+            // A cursor lives as long as its transaction, so a call without the caller's transaction has its own.
+            bool ownTransaction = _transaction == null;
+            if (ownTransaction)
+            {
+                OpenConnection();
+                _transaction = _connection.BeginTransaction();
+            }
+            try
+            {
+                DataSet ds = Fill(CreateCommand(storedProcedure, parameters));
+                SetOutputValues(parameters, ds.Tables[0]);
+                if (ds.Tables[0].Columns.Contains("resultset"))
+                {
+                    ds = Fill(CreateCommand(string.Format("FETCH ALL FROM \"{0}\"", ds.Tables[0].Rows[0]["resultset"])));
+                }
+                if (ownTransaction)
+                {
+                    _transaction.Commit();
+                }
+                return ds;
+            }
+            finally
+            {
+                if (ownTransaction)
+                {
+                    _transaction.Dispose();
+                    _transaction = null;
+                }
+            }
         }
 
         /// <summary>
@@ -115,14 +143,19 @@ namespace Veldabex.DataAccess
 
         private DbCommand CreateCommand(string sqlText)
         {
-            if (_connection.State != ConnectionState.Open)
-            {
-                _connection.Open();
-            }
+            OpenConnection();
             DbCommand command = _connection.CreateCommand();
             command.CommandText = sqlText;
             command.Transaction = _transaction;
             return command;
+        }
+
+        private void OpenConnection()
+        {
+            if (_connection.State != ConnectionState.Open)
+            {
+                _connection.Open();
+            }
         }
 
         private static NpgsqlParameter ToNpgsqlParameter(SqlParameter parameter)

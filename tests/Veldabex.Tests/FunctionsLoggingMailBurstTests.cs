@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
 using Veldabex.BizObjects;
 using Veldabex.BizObjects.Exceptions;
 using Veldabex.Core.Enums;
+using log4net.Appender;
+using log4net.Config;
 using Xunit;
 
 namespace Veldabex.Tests
@@ -46,6 +49,11 @@ namespace Veldabex.Tests
             DataTable log = TestDatabase.Query("SELECT user_id, referrerURL, requestStartTimeStamp, requestEndTimeStamp FROM tblRequestLog WHERE requestedURL = $1 ORDER BY id", url);
             Assert.Equal(new object[] { 7, "/login", start, start.AddSeconds(2) }, log.Rows[0].ItemArray);
             Assert.Equal(new object[] { 7, DBNull.Value, start, start.AddSeconds(3) }, log.Rows[1].ItemArray);
+
+            MemoryAppender appender = new MemoryAppender();
+            BasicConfigurator.Configure(appender);
+            Assert.ThrowsAny<DbException>(() => BOLogging.LogRequest(7, "room\0", url, null, start, start));
+            Assert.Contains(appender.PopAllEvents(), e => e.RenderedMessage == "Error in sp_LogRequest. user_id=7, requestedURL=" + url);
         }
 
         [Fact]
@@ -55,7 +63,7 @@ namespace Veldabex.Tests
             Guid context = Guid.NewGuid();
             DateTime day = new DateTime(2027, 1, 1, 8, 0, 0, DateTimeKind.Utc);
             Guid b = BOMailBurst.RegisterMailBurst(mandatorId, "TplB", "GenA", "Subject B", "Body", "a.pdf", day.AddDays(1), true, context);
-            Guid a = BOMailBurst.RegisterMailBurst(mandatorId, "TplC", "GenC", "Subject A", null, null, day.AddDays(3), false, null);
+            Guid a = BOMailBurst.RegisterMailBurst(mandatorId, "TplC", "GenC", "subject a", null, null, day.AddDays(3), false, null);
             Guid c = BOMailBurst.RegisterMailBurst(mandatorId, "TplA", "GenB", "Subject C", null, null, day.AddDays(2), false, null);
             BOMailBurst.RegisterMailBurst(TestDatabase.CreateMandator("OtherBursts"), "TplA", "GenA", "Subject A", null, null, null, false, context);
             int total = 0;
@@ -82,6 +90,9 @@ namespace Veldabex.Tests
                 Assert.Equal(3, total);
                 Assert.Equal(sort.Value.Skip(2).ToList(), page(sort.Key, 2, 2));
             }
+            total = 99;
+            Assert.Empty(page(BOMailBurst.SortSpec.SubjectAsc, 3, 2));
+            Assert.Equal(3, total);
             Assert.Equal(expected[BOMailBurst.SortSpec.SubjectAsc], page(BOMailBurst.SortSpec.SubjectAsc, -1, -1));
             Assert.Equal(expected[BOMailBurst.SortSpec.SubjectAsc], page(BOMailBurst.SortSpec.SubjectAsc, -1, null));
 
@@ -93,6 +104,8 @@ namespace Veldabex.Tests
             Assert.Equal(new List<Guid> { b }, filter(null, null, "ject B", null));
             Assert.Equal(new List<Guid> { b }, filter(null, null, null, context));
             Assert.Equal(1, total);
+            Assert.Empty(filter(null, null, "Omega", null));
+            Assert.Equal(0, total);
 
             DataRow burst = BOMailBurst.GetMailBurst(b);
             Assert.Equal(new object[] { mandatorId, "TplB", "GenA", "Subject B", "Body", "a.pdf", day.AddDays(1), true, context },

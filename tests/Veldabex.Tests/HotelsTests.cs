@@ -72,9 +72,9 @@ namespace Veldabex.Tests
         {
             Guid mandatorId = TestDatabase.CreateMandator("HotelList");
             int userId = TestDatabase.CreateUser(mandatorId, "list-editor");
-            SaveHotel(mandatorId, "Alpha", "Koeln", BOHotels.HotelStatus.Published);
-            SaveHotel(mandatorId, "Beta", "Aachen", BOHotels.HotelStatus.InActive, userId);
-            SaveHotel(mandatorId, "Gamma", "Koeln", BOHotels.HotelStatus.Published);
+            SaveHotel(mandatorId, "alpha", "Koeln", BOHotels.HotelStatus.Published);
+            SaveHotel(mandatorId, "Beta", null, BOHotels.HotelStatus.InActive, userId);
+            SaveHotel(mandatorId, "Gamma", "aachen", BOHotels.HotelStatus.Published);
             SaveHotel(TestDatabase.CreateMandator("OtherHotels"), "Delta", "Zwickau", BOHotels.HotelStatus.Published);
             int total = -5;
 
@@ -82,17 +82,25 @@ namespace Veldabex.Tests
                 (title, location, modifiedBy, status, sortColumn, sortOrder, cursorPos, recordsPerPage) =>
                     Titles(BOHotels.GetHotels(mandatorId, title, location, modifiedBy, status, sortColumn, sortOrder, false, cursorPos, recordsPerPage, ref total));
 
+            // As on SQL Server, text sorts and compares ignoring case, and NULL comes first ascending.
             Assert.Equal(new List<string> { "Gamma", "Beta" }, list("", "", "", null, "Title", "DESC", 0, 2));
             Assert.Equal(3, total);
-            Assert.Equal(new List<string> { "Alpha" }, list(null, null, null, null, "title", "descending", 2, 2));
-            Assert.Equal(new List<string> { "Beta", "Alpha", "Gamma" }, list(null, null, null, null, "location", "ASC", -1, -1));
-            Assert.Equal(new List<string> { "Gamma" }, list("amm", "Koeln", null, BOHotels.HotelStatus.Published, null, null, null, null));
+            Assert.Equal(new List<string> { "alpha" }, list(null, null, null, null, "title", "descending", 2, 2));
+            Assert.Equal(new List<string> { "Beta", "Gamma", "alpha" }, list(null, null, null, null, "location", "ASC", -1, -1));
+            Assert.Equal(new List<string> { "Gamma" }, list("amm", "AACHEN", null, BOHotels.HotelStatus.Published, null, null, null, null));
             Assert.Equal(1, total);
             Assert.Equal(new List<string> { "Beta" }, list(null, null, "list-ed", null, null, null, null, null));
             Assert.Contains("Delta", Titles(BOHotels.GetHotels(null, null, "Zwickau", null, null, null, null, true, null, null, ref total)));
 
+            // An empty page still gives the number of matching hotels.
+            total = 99;
+            Assert.Empty(list(null, null, null, null, null, null, 5, 2));
+            Assert.Equal(3, total);
+            Assert.Empty(list("Omega", null, null, null, null, null, null, null));
+            Assert.Equal(0, total);
+
             Mandator mandator = BOMandator.GetMandator(mandatorId);
-            Assert.Equal(new List<string> { "Aachen", "Koeln" }, BOHotels.SelectFilterLocations(mandator, false).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList());
+            Assert.Equal(new List<string> { "aachen", "Koeln" }, BOHotels.SelectFilterLocations(mandator, false).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList());
             Assert.Contains("Zwickau", BOHotels.SelectFilterLocations(mandator, true).Rows.Cast<DataRow>().Select(r => (string)r[0]));
             Assert.Null(BOHotels.SelectFilterLocations(BOMandator.GetMandator(TestDatabase.CreateMandator("NoHotels")), false));
         }

@@ -39,9 +39,11 @@ namespace Veldabex.Tests
         {
             var days = Assert.Throws<MandatorSettingsException>(() => MandatorSettingsValidator.ValidateSettings(CreateMandator("DefaultOrganisationUnit", "root")));
             var unit = Assert.Throws<MandatorSettingsException>(() => MandatorSettingsValidator.ValidateSettings(CreateMandator("DeleteStatusPhysicalAfterDays", "1", "DefaultOrganisationUnit", "top")));
+            var missing = Assert.Throws<MandatorSettingsException>(() => MandatorSettingsValidator.ValidateSettings(CreateMandator("DeleteStatusPhysicalAfterDays", "1")));
 
             Assert.Equal("Mandator setting DeleteStatusPhysicalAfterDays must be greater than zero.", days.Message);
             Assert.Equal("Mandator setting DefaultOrganisationUnit can only be either 'notassigned' or 'root', detected invalid value 'top'", unit.Message);
+            Assert.Equal("Mandator setting DefaultOrganisationUnit can only be either 'notassigned' or 'root', detected invalid value ''", missing.Message);
         }
     }
 }

@@ -1,5 +1,8 @@
 -- Tables of the Veldabex database (PostgreSQL stands in for SQL Server).
 
+-- Compares and sorts text ignoring case, as SQL Server's usual collation does.
+CREATE COLLATION caseInsensitive (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
+
 CREATE TABLE tblDbVersion (
     version text NOT NULL
 );

@@ -79,7 +79,7 @@ END
 $$;
 
 -- The mandator's organisation unit of the kind 'root' or 'notassigned' (case-insensitive).
-CREATE FUNCTION sp_GetOrganisationUnitOfKind(mandator_id uuid, kind text)
+CREATE FUNCTION sp_GetOrganisationUnitOfKind(mandator_id uuid, kind text DEFAULT NULL)
 RETURNS TABLE (id uuid)
 LANGUAGE sql AS $$
     SELECT o.id FROM tblOrganisationUnits o WHERE o.mandator_id = $1 AND o.kind = lower($2)
@@ -151,44 +151,45 @@ $$;
 -- One page of the hotels that are not deleted. Without multimandator, only those of the mandator.
 -- The filters that are NULL are left out; the title and the name of the last editor match in part.
 -- sortorder 0 sorts ascending, 1 descending; cursorpos is the number of rows skipped.
--- recordsInDatabase is the number of hotels that the filters match.
--- A row type, so that the columns may share the names of the parameters.
-CREATE TYPE hotelListRow AS (id uuid, mandator_id uuid, title varchar, titleForLearners varchar, status int,
-    location text, modified timestamp, modifiedBy text, recordsInDatabase int);
-
+-- recordsInDatabase is the number of hotels that the filters match, resultset a cursor over the page.
+-- As on SQL Server, text compares and sorts ignoring case, and NULL comes first ascending, last descending.
 CREATE FUNCTION sp_GetHotels(mandator_id uuid DEFAULT NULL, titlefilter text DEFAULT NULL,
     locationfilter text DEFAULT NULL, modifiedbyfilter text DEFAULT NULL, statusfilter int DEFAULT NULL,
     sortcolumn text DEFAULT 'title', sortorder int DEFAULT 0, multimandator int DEFAULT 0,
-    cursorpos int DEFAULT NULL, recordsperpage int DEFAULT NULL, recordsindatabase int DEFAULT 0)
-RETURNS SETOF hotelListRow
+    cursorpos int DEFAULT NULL, recordsperpage int DEFAULT NULL, INOUT recordsindatabase int DEFAULT 0,
+    OUT resultset refcursor)
 LANGUAGE plpgsql AS $$
+DECLARE
+    matching text := 'SELECT h.id, h.mandator_id, h.title COLLATE caseInsensitive AS title,
+            h.titleForLearners COLLATE caseInsensitive AS titleForLearners, h.status,
+            a.town COLLATE caseInsensitive AS location, h.modified, u.logon COLLATE caseInsensitive AS modifiedBy
+        FROM tblHotels h
+        LEFT JOIN tblAddresses a ON a.id = h.address_id
+        LEFT JOIN tblUsers u ON u.intUserCn = h.modifiedBy
+        WHERE NOT h.isDeleted AND ($1 = 1 OR h.mandator_id = $2)
+            AND ($3 IS NULL OR h.title ILIKE ''%'' || $3 || ''%'') AND ($4 IS NULL OR a.town = $4 COLLATE caseInsensitive)
+            AND ($5 IS NULL OR u.logon ILIKE ''%'' || $5 || ''%'') AND ($6 IS NULL OR h.status = $6)';
 BEGIN
     IF sortcolumn IS NULL OR sortcolumn NOT IN ('title', 'titleforlearners', 'status', 'location', 'modified', 'modifiedby') THEN
         sortcolumn := 'title';
     END IF;
-    RETURN QUERY EXECUTE format(
-        'SELECT * FROM (SELECT h.id, h.mandator_id, h.title, h.titleForLearners, h.status, a.town AS location,
-                h.modified, u.logon AS modifiedBy, (count(*) OVER ())::int AS recordsInDatabase
-            FROM tblHotels h
-            LEFT JOIN tblAddresses a ON a.id = h.address_id
-            LEFT JOIN tblUsers u ON u.intUserCn = h.modifiedBy
-            WHERE NOT h.isDeleted AND ($1 = 1 OR h.mandator_id = $2)
-                AND ($3 IS NULL OR h.title ILIKE ''%%'' || $3 || ''%%'') AND ($4 IS NULL OR a.town = $4)
-                AND ($5 IS NULL OR u.logon ILIKE ''%%'' || $5 || ''%%'') AND ($6 IS NULL OR h.status = $6)) r
-        ORDER BY %I %s, title, id OFFSET $7 LIMIT $8',
-        sortcolumn, CASE WHEN sortorder = 1 THEN 'DESC' ELSE 'ASC' END)
+    EXECUTE 'SELECT count(*) FROM (' || matching || ') r' INTO recordsindatabase
+    USING multimandator, sp_GetHotels.mandator_id, titlefilter, locationfilter, modifiedbyfilter, statusfilter;
+    OPEN resultset FOR EXECUTE format('SELECT * FROM (%s) r ORDER BY %I %s, title, id OFFSET $7 LIMIT $8',
+        matching, sortcolumn, CASE WHEN sortorder = 1 THEN 'DESC NULLS LAST' ELSE 'ASC NULLS FIRST' END)
     USING multimandator, sp_GetHotels.mandator_id, titlefilter, locationfilter, modifiedbyfilter, statusfilter,
         coalesce(cursorpos, 0), recordsperpage;
 END
 $$;
 
--- The towns of the hotels, of the mandator or (multimandator = 1) of all mandators.
+-- The towns of the hotels, of the mandator or (multimandator = 1) of all mandators; towns that differ
+-- only in case are one.
 CREATE FUNCTION sp_GetHotelFilterLocations(mandator_id uuid, multimandator int DEFAULT 0)
 RETURNS TABLE (location text)
 LANGUAGE sql AS $$
-    SELECT DISTINCT a.town FROM tblHotels h JOIN tblAddresses a ON a.id = h.address_id
+    SELECT DISTINCT a.town COLLATE caseInsensitive FROM tblHotels h JOIN tblAddresses a ON a.id = h.address_id
     WHERE NOT h.isDeleted AND a.town IS NOT NULL AND ($2 = 1 OR h.mandator_id = $1)
-    ORDER BY a.town
+    ORDER BY 1
 $$;
 
 -- Marks the hotel deleted; returns 1, and deletes nothing, when it belongs to another mandator than the user's.
@@ -303,28 +304,36 @@ $$;
 
 -- One page of the mandator's bursts (recordsperpage NULL: all), cursorpos rows skipped, in the order
 -- of BOMailBurst.SortSpec; the code keys and subject match in part. recordsInDatabase is the number
--- of bursts that the filters match.
+-- of bursts that the filters match, resultset a cursor over the page. Text sorts as in sp_GetHotels.
 CREATE FUNCTION sp_GetMailBursts(mandator_id uuid, sortorder int DEFAULT 0, cursorpos int DEFAULT NULL,
-    recordsperpage int DEFAULT NULL, recordsindatabase int DEFAULT 0, template_codekey_query text DEFAULT NULL,
-    generator_codekey_query text DEFAULT NULL, subject_query text DEFAULT NULL, context_id_query uuid DEFAULT NULL)
-RETURNS TABLE (id uuid, mandator_id uuid, template_codekey text, generator_codekey text, subject text, body text,
-    attachmentFileName text, dateToSend timestamptz, keepForArchive boolean, context_id uuid, recordsInDatabase int)
-LANGUAGE sql AS $$
-    SELECT b.id, b.mandator_id, b.template_codekey, b.generator_codekey, b.subject, b.body, b.attachmentFileName,
-        b.dateToSend, b.keepForArchive, b.context_id, (count(*) OVER ())::int
-    FROM tblMailBursts b
-    WHERE b.mandator_id = $1
-        AND ($6 IS NULL OR b.template_codekey ILIKE '%' || $6 || '%')
-        AND ($7 IS NULL OR b.generator_codekey ILIKE '%' || $7 || '%')
-        AND ($8 IS NULL OR b.subject ILIKE '%' || $8 || '%')
-        AND ($9 IS NULL OR b.context_id = $9)
-    ORDER BY
-        CASE $2 WHEN 0 THEN b.subject WHEN 4 THEN b.template_codekey WHEN 6 THEN b.generator_codekey END,
-        CASE $2 WHEN 1 THEN b.subject WHEN 5 THEN b.template_codekey WHEN 7 THEN b.generator_codekey END DESC,
-        CASE WHEN $2 = 2 THEN b.dateToSend END,
-        CASE WHEN $2 = 3 THEN b.dateToSend END DESC,
-        b.id
-    OFFSET coalesce($3, 0) LIMIT $4
+    recordsperpage int DEFAULT NULL, INOUT recordsindatabase int DEFAULT 0, template_codekey_query text DEFAULT NULL,
+    generator_codekey_query text DEFAULT NULL, subject_query text DEFAULT NULL, context_id_query uuid DEFAULT NULL,
+    OUT resultset refcursor)
+LANGUAGE plpgsql AS $$
+DECLARE
+    matching text := 'SELECT b.id, b.mandator_id, b.template_codekey COLLATE caseInsensitive AS template_codekey,
+            b.generator_codekey COLLATE caseInsensitive AS generator_codekey, b.subject COLLATE caseInsensitive AS subject,
+            b.body, b.attachmentFileName, b.dateToSend, b.keepForArchive, b.context_id
+        FROM tblMailBursts b
+        WHERE b.mandator_id = $1
+            AND ($2 IS NULL OR b.template_codekey ILIKE ''%'' || $2 || ''%'')
+            AND ($3 IS NULL OR b.generator_codekey ILIKE ''%'' || $3 || ''%'')
+            AND ($4 IS NULL OR b.subject ILIKE ''%'' || $4 || ''%'')
+            AND ($5 IS NULL OR b.context_id = $5)';
+BEGIN
+    EXECUTE 'SELECT count(*) FROM (' || matching || ') r' INTO recordsindatabase
+    USING sp_GetMailBursts.mandator_id, template_codekey_query, generator_codekey_query, subject_query, context_id_query;
+    OPEN resultset FOR EXECUTE 'SELECT * FROM (' || matching || ') r
+        ORDER BY
+            CASE $6 WHEN 0 THEN subject WHEN 4 THEN template_codekey WHEN 6 THEN generator_codekey END NULLS FIRST,
+            CASE $6 WHEN 1 THEN subject WHEN 5 THEN template_codekey WHEN 7 THEN generator_codekey END DESC NULLS LAST,
+            CASE WHEN $6 = 2 THEN dateToSend END,
+            CASE WHEN $6 = 3 THEN dateToSend END DESC,
+            id
+        OFFSET $7 LIMIT $8'
+    USING sp_GetMailBursts.mandator_id, template_codekey_query, generator_codekey_query, subject_query, context_id_query,
+        sortorder, coalesce(cursorpos, 0), recordsperpage;
+END
 $$;
 
 -- The burst; return code 1 when there is none.
