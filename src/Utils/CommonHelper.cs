@@ -78,11 +78,12 @@ namespace WELRODOR.Utils
 
         /// <summary>
         /// A duration of minutes as hours and minutes, "h:mm" (135 gives "2:15"); with
-        /// <paramref name="leadingZero"/> the hours have two digits ("02:15").
+        /// <paramref name="leadingZero"/> the hours have two digits ("02:15"); a negative duration has a minus sign ("-0:30").
         /// </summary>
         public static string GetDurationString(int minutes, bool leadingZero)
         {
-            return string.Format(leadingZero ? "{0:00}:{1:00}" : "{0}:{1:00}", minutes / 60, Math.Abs(minutes % 60));
+            return (minutes < 0 ? "-" : string.Empty)
+                + string.Format(leadingZero ? "{0:00}:{1:00}" : "{0}:{1:00}", Math.Abs(minutes) / 60, Math.Abs(minutes) % 60);
         }
     }
 }

@@ -107,10 +107,11 @@ namespace Veldabex.Tests
             Assert.Empty(filter(null, null, "Omega", null));
             Assert.Equal(0, total);
 
+            // dateToSend comes back as UTC with Kind Unspecified; DateTime equality compares the time alone.
             DataRow burst = BOMailBurst.GetMailBurst(b);
             Assert.Equal(new object[] { mandatorId, "TplB", "GenA", "Subject B", "Body", "a.pdf", day.AddDays(1), true, context },
                 new[] { "mandator_id", "template_codekey", "generator_codekey", "subject", "body", "attachmentFileName", "dateToSend", "keepForArchive", "context_id" }
-                    .Select(col => col == "dateToSend" ? ((DateTime)burst[col]).ToUniversalTime() : burst[col]).ToArray());
+                    .Select(col => burst[col]).ToArray());
             Assert.True(BOMailBurst.GetMailBurst(a).IsNull("body"));
 
             TestDatabase.Query("INSERT INTO tblMailMessages (mailBurst_id, recipient, subject) VALUES ($1, 'ann@example.org', 'Subject B'), ($1, 'bob@example.org', 'Subject B'), ($2, 'eve@example.org', 'Subject A')",

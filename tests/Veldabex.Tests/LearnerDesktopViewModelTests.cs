@@ -73,6 +73,7 @@ namespace Veldabex.Tests
             Assert.Equal(string.Empty, noDate.ReQualificationDateToolTip);
             Assert.Equal("per training 00:45", EducationTimeInfo.GetFormattedEducationTime(ItemType.TrainingTitle, Text, 45));
             Assert.Equal("-1 hours -15 minutes", EducationTimeInfo.GetEducationTimeToolTip(ItemType.Theme, Text, -75));
+            Assert.Equal("-00:30 h", EducationTimeInfo.GetFormattedEducationTime(ItemType.Theme, Text, -30));
         }
 
         [Fact]
