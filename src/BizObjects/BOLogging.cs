@@ -60,7 +60,8 @@ namespace Veldabex.BizObjects
             }
             catch(DbException ex)
             {
-                // Only a database error (SqlException, PostgresException) is logged here, with the user and URL for context.
+                // Only a database error (SqlException, PostgresException) is logged here, with the user
+                // and URL for context.
                 // DatabaseException from a non-zero return code passes through unlogged.
                 log.Error(string.Format("Error in sp_LogRequest. user_id={0}, requestedURL={1}", user_id, requestedURL), ex);
                 // Rethrows with the original stack trace, so a failure to log still fails the
