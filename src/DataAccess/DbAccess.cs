@@ -54,8 +54,9 @@ namespace Veldabex.DataAccess
 
         public DataSet GetDataSetRows(string storedProcedure, List<SqlParameter> parameters)
         {
-            // A cursor lives as long as its transaction, so a call without the caller's transaction has its own.
-            bool ownTransaction = _transaction == null;
+            // A cursor comes only with output values and lives as long as its transaction, so a call with
+            // output parameters and without the caller's transaction has its own.
+            bool ownTransaction = _transaction == null && parameters.Any(p => p.Direction != ParameterDirection.Input);
             if (ownTransaction)
             {
                 OpenConnection();
