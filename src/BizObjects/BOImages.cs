@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -9,7 +10,7 @@ namespace Veldabex.BizObjects
     {
         public static byte[] ScaleImageToRightSize(Stream str, int width, int height)
         {
-            Image oOriginalImage = Image.FromStream(str);
+            using Image oOriginalImage = Image.FromStream(str);
             int iNewWidth = oOriginalImage.Width;
             int iNewHeight = oOriginalImage.Height;
             float fScalingFactor = 0;
@@ -27,18 +28,18 @@ namespace Veldabex.BizObjects
             {
                 fScalingFactor = fPossibleScalingFactor1;
             }
-            // The casts truncate, so a very small factor can round a side down to zero, and Bitmap
-            // rejects a zero size.
-            iNewWidth = (int)(oOriginalImage.Width * fScalingFactor);
-            iNewHeight = (int)(oOriginalImage.Height * fScalingFactor);
+            // The casts truncate; a side that a very small factor rounds down to zero is kept at one
+            // pixel, as Bitmap rejects a zero size.
+            iNewWidth = Math.Max(1, (int)(oOriginalImage.Width * fScalingFactor));
+            iNewHeight = Math.Max(1, (int)(oOriginalImage.Height * fScalingFactor));
             // The factor is applied as is, so an image smaller than the box is scaled up, not left
             // at its own size.
-            Bitmap oNewImage = new Bitmap(iNewWidth, iNewHeight);
-            Graphics oGraphicsHandle = Graphics.FromImage(oNewImage);
-
-            oGraphicsHandle.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            oGraphicsHandle.DrawImage(oOriginalImage, 0, 0, iNewWidth, iNewHeight);
-            oGraphicsHandle.Dispose();
+            using Bitmap oNewImage = new Bitmap(iNewWidth, iNewHeight);
+            using (Graphics oGraphicsHandle = Graphics.FromImage(oNewImage))
+            {
+                oGraphicsHandle.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                oGraphicsHandle.DrawImage(oOriginalImage, 0, 0, iNewWidth, iNewHeight);
+            }
             MemoryStream oMemoryStream = new MemoryStream();
             // The result is always JPEG, whatever the input format was, so any transparency is
             // lost.
@@ -50,7 +51,7 @@ namespace Veldabex.BizObjects
 
         public static byte[] ScaleImageToRightSize(Stream str, int width)
         {
-            Image oOriginalImage = Image.FromStream(str);
+            using Image oOriginalImage = Image.FromStream(str);
             int iNewWidth = oOriginalImage.Width;
            
             int iNewHeight = oOriginalImage.Height;
@@ -60,14 +61,14 @@ namespace Veldabex.BizObjects
             float fScalingFactor = (float)width / (float)oOriginalImage.Width;
          
             iNewWidth = (int)(oOriginalImage.Width * fScalingFactor);
-            iNewHeight = (int)(iNewHeight * fScalingFactor);
+            iNewHeight = Math.Max(1, (int)(iNewHeight * fScalingFactor));
 
-            Bitmap oNewImage = new Bitmap(iNewWidth, iNewHeight);
-            Graphics oGraphicsHandle = Graphics.FromImage(oNewImage);
-
-            oGraphicsHandle.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            oGraphicsHandle.DrawImage(oOriginalImage, 0, 0, iNewWidth, iNewHeight);
-            oGraphicsHandle.Dispose();
+            using Bitmap oNewImage = new Bitmap(iNewWidth, iNewHeight);
+            using (Graphics oGraphicsHandle = Graphics.FromImage(oNewImage))
+            {
+                oGraphicsHandle.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                oGraphicsHandle.DrawImage(oOriginalImage, 0, 0, iNewWidth, iNewHeight);
+            }
             MemoryStream oMemoryStream = new MemoryStream();
             oNewImage.Save(oMemoryStream, ImageFormat.Jpeg);
 

@@ -23,7 +23,7 @@ namespace Veldabex.BizObjects
         /// Holds one OLE DB connection that is reused across several Search calls with different
         /// base paths.
         /// </summary>
-        internal class IndexSearch
+        internal class IndexSearch : IDisposable
         {
             private const string _connectionString = "Provider=Search.CollatorDSO;Extended Properties='Application=Windows'";
             /// <summary>
@@ -110,9 +110,9 @@ namespace Veldabex.BizObjects
                     // Single quotes are doubled because the values are placed inside quoted SQL
                     // literals.
                     string cleanedUpValue = BOSearch.CleanUpSearchValue(searchValue).Trim().Replace("'", "''");
-                    // IndexOf finds the first equal string, so a term that repeats the first term
-                    // is written again without the leading OR, which breaks the filter syntax.
-                    if (searchValues.IndexOf(searchValue) == 0)
+                    // Only the first term, written while the LIKE filter is still empty, goes without
+                    // the leading OR.
+                    if (sbLikeFilter.Length == 0)
                     {
                         sbContainsFilter.Append(string.Format("\"*{0}*\"", cleanedUpValue));
                     }
@@ -121,7 +121,7 @@ namespace Veldabex.BizObjects
                         sbContainsFilter.Append(string.Format(" OR \"*{0}*\"", cleanedUpValue));
                     }
 
-                    if (searchValues.IndexOf(searchValue) == 0)
+                    if (sbLikeFilter.Length == 0)
                     {
                         sbLikeFilter.Append(string.Format("System.FileName LIKE '%{0}%'", cleanedUpValue));
                     }
@@ -232,6 +232,12 @@ namespace Veldabex.BizObjects
             {
                 get { return _foundResults; }
             }
+
+            public void Dispose()
+            {
+                if (_indexSearch != null)
+                    _indexSearch.Dispose();
+            }
         }
 
         public class IndexEntry
@@ -268,7 +274,7 @@ namespace Veldabex.BizObjects
             }
             log.DebugFormat("Performing SEARCHSERVICE for User {0} and search_id {1}", user.FullName, searchId.ToString());
             string searchScope = VeldabexConfiguration.IndexSearch.Scope.Scope;
-            IndexSearch indexSearch = new IndexSearch(user.Mandator, searchScope);
+            using IndexSearch indexSearch = new IndexSearch(user.Mandator, searchScope);
 
             bool reportErrorToUser;
             List < IndexEntry > entries;

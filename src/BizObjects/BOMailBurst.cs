@@ -208,7 +208,7 @@ namespace Veldabex.BizObjects
         }
 
         /// <summary>
-        /// Fetches one mail burst by its identifier. Returns null when no table is returned.
+        /// Fetches one mail burst by its identifier. Returns null when no row is returned.
         /// </summary>
         public static DataRow GetMailBurst(Guid mailBurst_id)
         {
@@ -227,7 +227,7 @@ namespace Veldabex.BizObjects
                     throw new DatabaseException("sp_GetMailBurst", sqlResult);
                 }
 
-                if ((dataSet != null) && (dataSet.Tables.Count > 0))
+                if ((dataSet != null) && (dataSet.Tables.Count > 0) && (dataSet.Tables[0].Rows.Count > 0))
                 {
                     return dataSet.Tables[0].Rows[0];
                 }

@@ -26,8 +26,8 @@ namespace Veldabex.BizObjects.Configuration
 
             var exportformat = ExportFormat.EXCEL;
 
-            // TryParse overwrites the EXCEL preset even on failure, so an unparsable value returns
-            // the enum's zero value, not EXCEL; the failure is only logged.
+            // TryParse overwrites the EXCEL preset even on failure, with the enum's zero value,
+            // which is EXCEL too; the failure is only logged.
             if (!Enum.TryParse(configuredExportFormat, true, out exportformat))
                 Log.ErrorFormat("Failed to parse valid '{0}' enum value from configuration value '{1}'", typeof(ExportFormat).FullName, configuredExportFormat);
             

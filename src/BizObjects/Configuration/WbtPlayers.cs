@@ -76,9 +76,11 @@ namespace Veldabex.BizObjects.Configuration
             {
                 using (var textReader = new StreamReader(_xmlFileName))
                 {
-                    _wbtWebPlayers = (WbtWebPlayers)_deserializer.Deserialize(textReader);
-                    // Guarantees AllWbtPlayers is never null after a load.
-                    _wbtWebPlayers.AllWbtPlayers = _wbtWebPlayers.AllWbtPlayers ?? new AllWbtPlayers();
+                    var wbtWebPlayers = (WbtWebPlayers)_deserializer.Deserialize(textReader);
+                    // Guarantees AllWbtPlayers is never null after a load; the field is set only
+                    // then, so a concurrent caller never sees it null.
+                    wbtWebPlayers.AllWbtPlayers = wbtWebPlayers.AllWbtPlayers ?? new AllWbtPlayers();
+                    _wbtWebPlayers = wbtWebPlayers;
                 }
 
                 // Stamped after a successful parse only; a failed read leaves the old time and
