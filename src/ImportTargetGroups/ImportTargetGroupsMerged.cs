@@ -271,7 +271,7 @@ namespace ImportTargetGroups
                 {
                     iData.Close();
                 }
-                iData.Dispose();
+                iData?.Dispose();
                 iData = null;
                 dbAccess.CloseConnection();
             }
@@ -295,9 +295,7 @@ namespace ImportTargetGroups
                 userCnParameter = new SqlParameter("@targetGroup_id", System.Data.SqlDbType.Int);
                 userCnParameter.Value = TargetGroupId;
                 parameters.Add(userCnParameter);
-                dbAccess.Execute("sp_ApplyAuthorizedUserToTargetGroup", parameters);
-
-                done = true;
+                done = dbAccess.Execute("sp_ApplyAuthorizedUserToTargetGroup", parameters) == 0;
             }
             finally
             {
@@ -342,7 +340,7 @@ namespace ImportTargetGroups
                 {
                     iData.Close();
                 }
-                iData.Dispose();
+                iData?.Dispose();
                 iData = null;
                 dbAccess.CloseConnection();
             }
