@@ -63,7 +63,7 @@ namespace Veldabex.Tests
             Assert.Equal(new[] { "Fire safety", "Basics" }, theme.ImageToolTipInformation);
 
             Assert.Equal("per training 01:30", title.EducationTime);
-            Assert.Equal("per training 1", title.EducationTimeToolTip);
+            Assert.Equal("per training 01:30", title.EducationTimeToolTip);
             Assert.Equal("since " + DateTime.Today.ToString("dd.MM.yyyy"), title.ReQualificationDateToolTip);
             Assert.Equal(string.Empty, title.Trainings);
             Assert.False(title.HasReQualification);
@@ -73,6 +73,7 @@ namespace Veldabex.Tests
             Assert.Equal(string.Empty, noDate.ReQualificationDateToolTip);
             Assert.Equal("per training 00:45", EducationTimeInfo.GetFormattedEducationTime(ItemType.TrainingTitle, Text, 45));
             Assert.Equal("-1 hours -15 minutes", EducationTimeInfo.GetEducationTimeToolTip(ItemType.Theme, Text, -75));
+            Assert.Equal("per training 00:45", EducationTimeInfo.GetEducationTimeToolTip(ItemType.TrainingTitle, Text, 45));
             Assert.Equal("-00:30 h", EducationTimeInfo.GetFormattedEducationTime(ItemType.Theme, Text, -30));
         }
 

@@ -111,16 +111,14 @@ namespace Veldabex.Web.ViewModel.ListEntries
         {
             get
             {
-                // The stored total is split into hours and minutes once and shared by both tooltip
-                // branches.
+                // The stored total is split into hours and minutes for the general tooltip.
                 EducationTimeInfo.EducationTimeStructure educationTime = EducationTimeInfo.EducationTimeStructure.ConvertEducationTime(_educationTime);
 
                 string tooltip;
                 if (Type == ItemType.TrainingTitle)
                 {
-                    // Hours and minutes are passed as two separate format arguments, in that
-                    // order.
-                    tooltip = string.Format(_resourceString(TRAININGTITLEEDUCATIONTIME), educationTime.Hours, educationTime.Minutes);
+                    // The key is shared with EducationTime, so it gets the same duration string.
+                    tooltip = string.Format(_resourceString(TRAININGTITLEEDUCATIONTIME), CommonHelper.GetDurationString(_educationTime, true));
                 }
                 else
                 {

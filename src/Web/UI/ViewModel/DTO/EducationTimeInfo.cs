@@ -31,15 +31,15 @@ namespace Veldabex.Web.UI.ViewModel.DTO
         }
 
         /// <summary>
-        /// Format keys take hours as {0} and minutes as {1}; the training title key is shared with
-        /// GetFormattedEducationTime.
+        /// The tooltip key takes hours as {0} and minutes as {1}; the training title key is shared
+        /// with GetFormattedEducationTime and takes the same duration string.
         /// </summary>
         public static string GetEducationTimeToolTip(ItemType itemType, Func<string, string> resourceString, int educationTime)
         {
             var educationTimeRaw = EducationTimeStructure.ConvertEducationTime(educationTime);
             string str;
             if (itemType == ItemType.TrainingTitle)
-                str = string.Format(resourceString.Invoke(TRAININGTITLEEDUCATIONTIME), educationTimeRaw.Hours, educationTimeRaw.Minutes);
+                str = string.Format(resourceString.Invoke(TRAININGTITLEEDUCATIONTIME), CommonHelper.GetDurationString(educationTime, true));
             else
                 str = string.Format(resourceString.Invoke(EDUCATIONTIMETOOLTIP), educationTimeRaw.Hours, educationTimeRaw.Minutes);
 

@@ -32,6 +32,7 @@ namespace Veldabex.Web.UI.ViewModel.Tabs
             // Created here so subclasses can add control parameters straight away in their
             // constructors.
             Parameters = new Dictionary<string, object>();
+            CurriculumTabName = CurriculumTabNames.Unknown;
         }
 
         public string Caption { get; protected set; }
