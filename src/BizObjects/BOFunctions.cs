@@ -34,14 +34,14 @@ namespace Veldabex.BizObjects
 			}
 
 
-			DbAccess dataAccessDeprecated = new DbAccess();
+			DbAccess dbAccess = new DbAccess();
 
 			try
 			{
 				DataSet rs;
 				// A non-zero return code is turned into a DatabaseException, so callers only ever
 				// receive a table on success.
-				int returnValue = dataAccessDeprecated.GetDataSetRows(out rs, "sp_GetFunctions", paramList);
+				int returnValue = dbAccess.GetDataSetRows(out rs, "sp_GetFunctions", paramList);
 				if (returnValue != 0)
 				{
 					throw new DatabaseException("sp_GetFunctions", returnValue);
@@ -52,7 +52,7 @@ namespace Veldabex.BizObjects
 			{
 				// Runs on the error path as well, so the connection is closed even when the
 				// procedure fails.
-				dataAccessDeprecated.CloseConnection();
+				dbAccess.CloseConnection();
 			}
 		}
         public static Function ParseFunction(string function)

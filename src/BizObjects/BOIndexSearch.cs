@@ -146,7 +146,6 @@ namespace Veldabex.BizObjects
                 {
                     string query = BuildSearchQuery(searchValues);
 
-                    string conditionThemesOnly = TYPEWHERECONDITION;
                     query = string.Format(_searchQuery,
                         _scope,
                         _catalogPath,
@@ -155,7 +154,7 @@ namespace Veldabex.BizObjects
                         query,
                         _mandatorName,
                         _fileScope,
-                        conditionThemesOnly,
+                        TYPEWHERECONDITION,
                         HITCOLUMN);
 
                     // The list is recreated on each call, so Entries only holds the hits of the
@@ -284,9 +283,9 @@ namespace Veldabex.BizObjects
             {
                 log.Debug("Performing SEARCHSERVICE for Library elements.");
                 entries = indexSearch.Entries;
-                // Library hits are stored with the fixed entry type 20, unlike the other two
+                // Library hits are stored with the linked object type Library, unlike the other two
                 // searches, which use their item type.
-                reportErrorToUser = CreateManualSearchEntries(searchId, user, 20, entries);
+                reportErrorToUser = CreateManualSearchEntries(searchId, user, (int)LinkedObjectType.Library, entries);
                 if (!reportErrorToUser)
                 {
                     log.ErrorFormat("Error creating manual entries for SEARCHSERVICE results for searchId '{0}'", searchId);
@@ -349,17 +348,17 @@ namespace Veldabex.BizObjects
             }
             paListForSP.Add(DbUtil.Param("@indexEntries", entriesList));
 
-            DbAccess dataAccessDeprecated = new DbAccess();
+            DbAccess dbAccess = new DbAccess();
 
             try
             {
                 DataSet rs;
-                int returnValue = dataAccessDeprecated.GetDataSetRows(out rs, "sp_Search90IndexCreateEntry", paListForSP);
+                int returnValue = dbAccess.GetDataSetRows(out rs, "sp_Search90IndexCreateEntry", paListForSP);
                 return returnValue == 0;
             }
             finally
             {
-                dataAccessDeprecated.CloseConnection();
+                dbAccess.CloseConnection();
             }
         }
     }

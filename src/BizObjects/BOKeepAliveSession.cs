@@ -51,7 +51,7 @@ namespace Veldabex.BizObjects
         {
             if (appUser != null)
             {
-                DbAccess dataAccessDeprecated = new DbAccess();
+                DbAccess dbAccess = new DbAccess();
                 List<SqlParameter> paramPlatform = new List<SqlParameter>();
                 paramPlatform.Add(new SqlParameter("@user_id", appUser.UserId));
                 // Output parameter filled by the procedure with the new session id.
@@ -60,7 +60,7 @@ namespace Veldabex.BizObjects
                 paramPlatform.Add(paramCsSessionId);
                 try
                 {
-                    int returnValue = dataAccessDeprecated.Execute("sp_StatsPlatformSessionStart", paramPlatform);
+                    int returnValue = dbAccess.Execute("sp_StatsPlatformSessionStart", paramPlatform);
                     if (returnValue == 0)
                     {
                         VOPlatformSession session = new VOPlatformSession((Guid)paramCsSessionId.Value);
@@ -73,7 +73,7 @@ namespace Veldabex.BizObjects
                 }
                 finally
                 {
-                    dataAccessDeprecated.CloseConnection();
+                    dbAccess.CloseConnection();
                 }
             }
             return null;
@@ -86,12 +86,12 @@ namespace Veldabex.BizObjects
         public static bool KeepAlivePlatformSession(VOPlatformSession session)
         {
             if (session == null) { return false; }
-            DbAccess dataAccessDeprecated = new DbAccess();
+            DbAccess dbAccess = new DbAccess();
             List<SqlParameter> paramPlatform = new List<SqlParameter>();
             paramPlatform.Add(new SqlParameter("@platformSession_id", session.ID));
             try
             {
-                int returnValue = dataAccessDeprecated.Execute("sp_StatsPlatformSessionKeepAlive", paramPlatform);
+                int returnValue = dbAccess.Execute("sp_StatsPlatformSessionKeepAlive", paramPlatform);
                 if (returnValue != 0)
                 {
                     return false;
@@ -103,7 +103,7 @@ namespace Veldabex.BizObjects
             }
             finally
             {
-                dataAccessDeprecated.CloseConnection();
+                dbAccess.CloseConnection();
             }
             return true;
         }
@@ -117,7 +117,7 @@ namespace Veldabex.BizObjects
         /// <returns>Returns a VOThemeSession following success, otherwise null.</returns>
         public static VOThemeSession StartThemeSession(int userId, Guid themeId, StatusChangeReasons reason = StatusChangeReasons.StatsThemeSessionStart)
         {
-            DbAccess dataAccessDeprecated = new DbAccess();
+            DbAccess dbAccess = new DbAccess();
             List<SqlParameter> parameterList = new List<SqlParameter>();
             parameterList.Add(new SqlParameter("@user_id", userId));
             parameterList.Add(new SqlParameter("@theme_id", themeId));
@@ -131,7 +131,7 @@ namespace Veldabex.BizObjects
             parameterList.Add(themeImportPathParameter);
             try
             {
-                int returnValue = dataAccessDeprecated.Execute("sp_StatsThemeSessionStart", parameterList);
+                int returnValue = dbAccess.Execute("sp_StatsThemeSessionStart", parameterList);
                 if (returnValue == 0)
                 {
                     var sessionId = (Guid)sessionIDParameter.Value;
@@ -154,7 +154,7 @@ namespace Veldabex.BizObjects
             }
             finally
             {
-                dataAccessDeprecated.CloseConnection();
+                dbAccess.CloseConnection();
             }
             return null;
         }
@@ -186,7 +186,7 @@ namespace Veldabex.BizObjects
                 return null;
             }
             bool sessionExisted = false;
-            DbAccess dataAccessDeprecated = new DbAccess();
+            DbAccess dbAccess = new DbAccess();
             var rowsAffectedParameter = new SqlParameter("@rowsAffected", SqlDbType.Int) { Direction = ParameterDirection.Output };
             var parameterList = new List<SqlParameter>()
             {
@@ -195,7 +195,7 @@ namespace Veldabex.BizObjects
             };
             try
             {
-                var result = dataAccessDeprecated.Execute("sp_StatsThemeSessionKeepAlive", parameterList);
+                var result = dbAccess.Execute("sp_StatsThemeSessionKeepAlive", parameterList);
                 // Exactly one row must be touched; zero rows means the database no longer has a
                 // live session with this id.
                 if (result != 0 || (int)rowsAffectedParameter.Value != 1)
@@ -215,7 +215,7 @@ namespace Veldabex.BizObjects
             }
             finally
             {
-                dataAccessDeprecated.CloseConnection();
+                dbAccess.CloseConnection();
             }
             if (sessionExisted)
             {

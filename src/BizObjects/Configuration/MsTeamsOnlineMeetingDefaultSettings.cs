@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Graph;
 using WELRODOR.Utils;
-using Utils=WELRODOR.Utils;
 
 namespace Veldabex.BizObjects.Configuration
 {

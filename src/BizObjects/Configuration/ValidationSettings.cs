@@ -67,7 +67,7 @@ namespace Veldabex.BizObjects.Configuration
         /// Config value to control maximum value length for object's Tag2 property.
         /// </summary>
         /// <returns>Integer containing max value length for Tag2 or -1 in case of error</returns>
-        public int Tag2MaxLenght => (int)_settingReader.Invoke("AdminTool.Validations.Tag2.MaxLenght").GetInt(-1);
+        public int Tag2MaxLenght => _settingReader.Invoke("AdminTool.Validations.Tag2.MaxLenght").GetInt(-1);
 
         /// <summary>
         /// Helper method for retrieving adapter-item's Category property validation settings.

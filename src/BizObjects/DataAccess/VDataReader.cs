@@ -96,7 +96,7 @@ namespace Veldabex.BizObjects.DataAccess {
                 if(dataTypeName.ToUpper().Equals("BOOL"))
                     return this.GetBoolean(fieldID);
                 if(dataTypeName.ToUpper().Equals("NUMBER"))
-                    return this.GetInt32(fieldID) == 1 ? true : false;
+                    return this.GetInt32(fieldID) == 1;
                 // Any other column type throws even when the value is not null, so a bit or
                 // tinyint column cannot be read through this overload.
                 throw new ArgumentException(dataTypeName + " not supported!");

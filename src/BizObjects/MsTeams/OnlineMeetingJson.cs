@@ -14,10 +14,9 @@ namespace Veldabex.BizObjects.MsTeams
             this.Identity = attendee.Identity;
             this.Upn = attendee.Upn;
             OnlineMeetingRole? role = attendee.Role;
-            OnlineMeetingRole attendeeRole = OnlineMeetingRole.Attendee;
             // Any role with a value other than Attendee is sent as "coorganizer"; Attendee becomes
             // "attendee" by lowercasing the enum name, and a null role stays null.
-            this.Role = (role.HasValue && role.GetValueOrDefault() != attendeeRole) ? "coorganizer" : role?.ToString().ToLower();
+            this.Role = (role.HasValue && role != OnlineMeetingRole.Attendee) ? "coorganizer" : role?.ToString().ToLower();
         }
 
         [JsonPropertyName("identity")]

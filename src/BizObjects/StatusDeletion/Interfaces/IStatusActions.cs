@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Veldabex.BizObjects.Deletion.Interfaces;
 
 namespace Veldabex.BizObjects.StatusDeletion.Interfaces
 {
