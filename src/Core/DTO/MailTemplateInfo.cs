@@ -8,7 +8,7 @@ namespace Veldabex.Core.DTO
 	/// Light listing entry for a mail template; VariantType is null when there is no variant.
 	/// </summary>
 	[ComVisible(false)]
-	public class MailTemplatelnfo
+	public class MailTemplateInfo
 	{
 		public Guid Id { get; set; }
 
