@@ -211,7 +211,7 @@ namespace Veldabex.Web.ViewModel.ListEntries
         {
             get
             {
-                return Type == ItemType.TrainingTitle ? true : false;
+                return Type == ItemType.TrainingTitle;
             }
         }
 

@@ -98,7 +98,7 @@ namespace Veldabex.Web.ViewModel.ListEntries
             get
             {
                 // Every item type except Link shows a status.
-                return Type != ItemType.Link ? true : false;
+                return Type != ItemType.Link;
             }
         }
 
