@@ -232,44 +232,7 @@ namespace ImportTargetGroups
         /// </summary>
         public static bool RoleIDExists(int RoleID, Guid MandatorId)
         {
-            bool roleExists = false;
-            DbAccess dbAccess = new DbAccess();
-            IDataReader iData = null;
-
-            try
-            {
-                List<SqlParameter> parameters = new List<SqlParameter>();
-
-                SqlParameter userCnParameter = new SqlParameter("@intUserCn", System.Data.SqlDbType.Int);
-                userCnParameter.Value = 0;
-                parameters.Add(userCnParameter);
-                parameters.Add(new SqlParameter("@mandator_id", MandatorId));
-                iData = dbAccess.GetDataRows("sp_GetRoles", parameters);
-
-                if (iData != null)
-                {
-                    while (iData.Read())
-                    {
-                        if (iData.GetInt32(iData.GetOrdinal("id")) == RoleID)
-                        {
-                            roleExists = true;
-                            break;
-                        }
-                    }
-                }
-            }
-            finally
-            {
-                if (iData != null)
-                {
-                    iData.Close();
-                }
-                iData?.Dispose();
-                iData = null;
-                dbAccess.CloseConnection();
-            }
-
-            return roleExists;
+            return HasUserRole(0, MandatorId, RoleID);
         }
 
         public static bool AddTargetGroupManager(int UserId, int TargetGroupId)
